@@ -36,8 +36,7 @@ public class PushNotificationManager : MonoBehaviour
                 extraMessage = (string)additionalData["discount"];
                 // The value must parse as an integer; it replaces any stored FreeCoin count rather
                 // than adding to it.
-                int _freeCoins = int.Parse((string)additionalData["discount"]);
-                PlayerPrefs.SetInt("FreeCoin", _freeCoins);
+                PlayerPrefs.SetInt("FreeCoin", int.Parse((string)additionalData["discount"]));
 
             }
             else if (additionalData.ContainsKey("actionSelected"))
